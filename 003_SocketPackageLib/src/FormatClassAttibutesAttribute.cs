@@ -3,8 +3,8 @@ using System;
 namespace SocketLib.Share
 {
     /// <summary>
-    /// Written for a gap of the first commit: ties a message class to its message code from
-    /// SocketPackage, so that a caller can tell the code of each class by reflection.
+    /// Ties a message class to its message code from SocketPackage, so that a caller can tell the
+    /// code of each class by reflection.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class FormatClassAttibutesAttribute : System.Attribute

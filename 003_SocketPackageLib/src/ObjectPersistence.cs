@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace ObjectPersistenceLib
 {
     /// <summary>
-    /// Written for a gap of the first commit: keeps an object in an XML file and reads it back.
+    /// Keeps an object in an XML file and reads it back.
     /// </summary>
     [Serializable]
     public abstract class ObjectPersistence<T>
